@@ -1,0 +1,595 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace CrystalAnalysisCommonControlsLib
+{
+	/// <summary>
+	/// This sink is what the control calls through the connection point. Each instance holds just
+	/// one handler, set by the provider's add method, so every other delegate stays null and those
+	/// events are ignored.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public sealed class _ILinkEditorEvents_SinkHelper : _ILinkEditorEvents
+	{
+		public _ILinkEditorEvents_OnContextMenuEventHandler m_OnContextMenuDelegate;
+
+		public _ILinkEditorEvents_OnSelectionChangeEventHandler m_OnSelectionChangeDelegate;
+
+		public _ILinkEditorEvents_OnDoubleClickEventHandler m_OnDoubleClickDelegate;
+
+		/// <summary>
+		/// This is the cookie from Advise, kept so that remove can pass it to Unadvise.
+		/// </summary>
+		public int m_dwCookie;
+
+		public void OnContextMenu(int xPos, int yPos, LinkEditorContext context)
+		{
+			// A sink is advised for every event on the interface, but only the event it was
+			// created for has a delegate. The null check drops the rest.
+			if (m_OnContextMenuDelegate != null)
+			{
+				m_OnContextMenuDelegate(xPos, yPos, context);
+			}
+		}
+
+		public void OnSelectionChange()
+		{
+			if (m_OnSelectionChangeDelegate != null)
+			{
+				m_OnSelectionChangeDelegate();
+			}
+		}
+
+		public void OnDoubleClick(LinkEditorContext context)
+		{
+			if (m_OnDoubleClickDelegate != null)
+			{
+				m_OnDoubleClickDelegate(context);
+			}
+		}
+
+		/// <summary>
+		/// The constructor is internal, so only the provider in this assembly creates sinks.
+		/// </summary>
+		internal _ILinkEditorEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_OnContextMenuDelegate = null;
+			m_OnSelectionChangeDelegate = null;
+			m_OnDoubleClickDelegate = null;
+		}
+	}
+
+	internal sealed partial class _ILinkEditorEvents_EventProvider : _ILinkEditorEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
+			Guid guid = new Guid(new byte[16] {
+				65,
+				88,
+				46,
+				248,
+				241,
+				135,
+				211,
+				17,
+				157,
+				177,
+				0,
+				144,
+				39,
+				65,
+				238,
+				128
+			});
+			// The connection point is looked up by the event interface's identifier on the wrapped
+			// object. The sink list is created in the same step, so both are either set or null.
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public void add_OnContextMenu(_ILinkEditorEvents_OnContextMenuEventHandler Handler)
+		{
+			// Add and remove both lock the provider so that Init, the list and the connection
+			// point change together.
+			lock (this)
+			{
+				// The connection point is created lazily on the first add. After the last remove
+				// it is reset to null, and this check then runs Init again.
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				int dwCookie = 0;
+				// Every handler gets its own sink and its own Advise call. The returned cookie is
+				// the only way to Unadvise that sink later.
+				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
+				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
+				// The delegate is set only after Advise succeeds. If Advise throws, the sink is
+				// never added to the list.
+				_ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnContextMenu(_ILinkEditorEvents_OnContextMenuEventHandler Handler)
+		{
+			lock (this)
+			{
+				// A null list means nothing is registered, either because no add ran yet or
+				// because the last sink was removed.
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate.Equals(Handler))
+					{
+						// The count was taken before RemoveAt, so a value of 1 or less means the
+						// sink just removed was the last one. The connection point is then
+						// released and the list nulled, so the next add calls Init again.
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						// Only the first sink whose delegate equals the handler is removed. A
+						// handler added twice needs two removes. Stopping here also avoids reading
+						// past the list, which is now one shorter than count.
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_OnSelectionChange(_ILinkEditorEvents_OnSelectionChangeEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
+				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnSelectionChange(_ILinkEditorEvents_OnSelectionChangeEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_OnDoubleClick(_ILinkEditorEvents_OnDoubleClickEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
+				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnDoubleClick(_ILinkEditorEvents_OnDoubleClickEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// RCWToWrap must implement IConnectionPointContainer, or this cast throws
+		/// InvalidCastException.
+		/// </summary>
+		public _ILinkEditorEvents_EventProvider(object RCWToWrap)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWToWrap;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	/// <summary>
+	/// This sink declares no event methods and holds only the Advise cookie.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public sealed class _IItemEditEvents_SinkHelper : _IItemEditEvents
+	{
+		public int m_dwCookie;
+
+		internal _IItemEditEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+		}
+	}
+
+	internal sealed partial class _IItemEditEvents_EventProvider : _IItemEditEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
+			Guid guid = new Guid(new byte[16] {
+				191,
+				237,
+				197,
+				61,
+				89,
+				169,
+				201,
+				76,
+				144,
+				66,
+				114,
+				68,
+				157,
+				207,
+				194,
+				220
+			});
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public _IItemEditEvents_EventProvider(object RCWToWrap)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWToWrap;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	/// <summary>
+	/// Like the other sinks, it carries one handler per instance, and OnListChanged does nothing
+	/// when none is set.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public sealed class _IRecentFilesEvents_SinkHelper : _IRecentFilesEvents
+	{
+		public _IRecentFilesEvents_OnListChangedEventHandler m_OnListChangedDelegate;
+
+		public int m_dwCookie;
+
+		public void OnListChanged()
+		{
+			if (m_OnListChangedDelegate != null)
+			{
+				m_OnListChangedDelegate();
+			}
+		}
+
+		internal _IRecentFilesEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_OnListChangedDelegate = null;
+		}
+	}
+
+	internal sealed partial class _IRecentFilesEvents_EventProvider : _IRecentFilesEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
+			Guid guid = new Guid(new byte[16] {
+				67,
+				27,
+				101,
+				220,
+				154,
+				14,
+				212,
+				17,
+				140,
+				240,
+				0,
+				160,
+				201,
+				231,
+				25,
+				25
+			});
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public void add_OnListChanged(_IRecentFilesEvents_OnListChangedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IRecentFilesEvents_SinkHelper _IRecentFilesEvents_SinkHelper = new _IRecentFilesEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_IRecentFilesEvents_SinkHelper, out dwCookie);
+				_IRecentFilesEvents_SinkHelper.m_dwCookie = dwCookie;
+				_IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate = Handler;
+				m_aEventSinkHelpers.Add(_IRecentFilesEvents_SinkHelper);
+			}
+		}
+
+		/// <summary>
+		/// The last-sink release and single-match rules are the same as for the link editor
+		/// provider.
+		/// </summary>
+		public void remove_OnListChanged(_IRecentFilesEvents_OnListChangedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_IRecentFilesEvents_SinkHelper _IRecentFilesEvents_SinkHelper = (_IRecentFilesEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate != null && _IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_IRecentFilesEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public _IRecentFilesEvents_EventProvider(object RCWToWrap)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWToWrap;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	/// <summary>
+	/// One instance is created per registered handler. All delegates but one stay null, so each
+	/// callback forwards only when its own delegate is set.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public sealed class _ISAValueGridControlEvents_SinkHelper : _ISAValueGridControlEvents
+	{
+		public _ISAValueGridControlEvents_OnContextMenuEventHandler m_OnContextMenuDelegate;
+
+		public _ISAValueGridControlEvents_OnSelectionChangedEventHandler m_OnSelectionChangedDelegate;
+
+		public _ISAValueGridControlEvents_OnDoubleClickedEventHandler m_OnDoubleClickedDelegate;
+
+		public _ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler m_OnToolbarButtonClickedDelegate;
+
+		public _ISAValueGridControlEvents_MouseDownEventHandler m_MouseDownDelegate;
+
+		public _ISAValueGridControlEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+
+		public _ISAValueGridControlEvents_MouseUpEventHandler m_MouseUpDelegate;
+
+		public _ISAValueGridControlEvents_KeyDownEventHandler m_KeyDownDelegate;
+
+		public _ISAValueGridControlEvents_KeyPressEventHandler m_KeyPressDelegate;
+
+		public _ISAValueGridControlEvents_KeyUpEventHandler m_KeyUpDelegate;
+
+		public int m_dwCookie;
+
+		/// <summary>
+		/// The control passes suppressMenu by reference, but the handler receives it as out. The
+		/// handler must therefore assign it, and that value is what the control sees.
+		/// </summary>
+		public void OnContextMenu(int xPos, int yPos, CaValueGridControlContext context, ref bool suppressMenu)
+		{
+			if (m_OnContextMenuDelegate != null)
+			{
+				m_OnContextMenuDelegate(xPos, yPos, context, out suppressMenu);
+			}
+		}
+
+		public void OnSelectionChanged()
+		{
+			if (m_OnSelectionChangedDelegate != null)
+			{
+				m_OnSelectionChangedDelegate();
+			}
+		}
+
+		public void OnDoubleClicked(CaValueGridControlContext context)
+		{
+			if (m_OnDoubleClickedDelegate != null)
+			{
+				m_OnDoubleClickedDelegate(context);
+			}
+		}
+
+		/// <summary>
+		/// As with the context menu, the handler must assign suppressProcessing, and that value is
+		/// returned to the control.
+		/// </summary>
+		public void OnToolbarButtonClicked(CaValueGridToolbarButtonIDEnum buttonId, ref bool suppressProcessing)
+		{
+			if (m_OnToolbarButtonClickedDelegate != null)
+			{
+				m_OnToolbarButtonClickedDelegate(buttonId, out suppressProcessing);
+			}
+		}
+
+		/// <summary>
+		/// Button, Shift, X and Y are forwarded unchanged. No coordinate conversion happens here.
+		/// </summary>
+		public void MouseDown(short Button, short Shift, int X, int Y)
+		{
+			if (m_MouseDownDelegate != null)
+			{
+				m_MouseDownDelegate(Button, Shift, X, Y);
+			}
+		}
+
+		public void MouseMove(short Button, short Shift, int X, int Y)
+		{
+			if (m_MouseMoveDelegate != null)
+			{
+				m_MouseMoveDelegate(Button, Shift, X, Y);
+			}
+		}
+
+		public void MouseUp(short Button, short Shift, int X, int Y)
+		{
+			if (m_MouseUpDelegate != null)
+			{
+				m_MouseUpDelegate(Button, Shift, X, Y);
+			}
+		}
+
+		/// <summary>
+		/// KeyCode is passed by reference, so a handler can change the key code that the control
+		/// receives back.
+		/// </summary>
+		public void KeyDown(ref short KeyCode, short Shift)
+		{
+			if (m_KeyDownDelegate != null)
+			{
+				m_KeyDownDelegate(ref KeyCode, Shift);
+			}
+		}
+
+		/// <summary>
+		/// KeyAscii is passed by reference, so a handler can replace the character returned to the
+		/// control.
+		/// </summary>
+		public void KeyPress(ref short KeyAscii)
+		{
+			if (m_KeyPressDelegate != null)
+			{
+				m_KeyPressDelegate(ref KeyAscii);
+			}
+		}
+
+		public void KeyUp(ref short KeyCode, short Shift)
+		{
+			if (m_KeyUpDelegate != null)
+			{
+				m_KeyUpDelegate(ref KeyCode, Shift);
+			}
+		}
+
+		internal _ISAValueGridControlEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_OnContextMenuDelegate = null;
+			m_OnSelectionChangedDelegate = null;
+			m_OnDoubleClickedDelegate = null;
+			m_OnToolbarButtonClickedDelegate = null;
+			m_MouseDownDelegate = null;
+			m_MouseMoveDelegate = null;
+			m_MouseUpDelegate = null;
+			m_KeyDownDelegate = null;
+			m_KeyPressDelegate = null;
+			m_KeyUpDelegate = null;
+		}
+	}
+}
