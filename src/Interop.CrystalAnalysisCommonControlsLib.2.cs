@@ -1013,4 +1013,145 @@ namespace CrystalAnalysisCommonControlsLib
             System.GC.SuppressFinalize(this);
         }
     }
+    
+    /// <summary>
+    /// The sink that the grid's provider advises, one per added handler. Only the delegate of the
+    /// event it was made for is set, so every other event is dropped.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _CrystalGridEvents_SinkHelper : _CrystalGridEvents {
+        
+        public _CrystalGridEvents_RequestDeferredValueEventHandler m_RequestDeferredValueDelegate;
+        
+        public _CrystalGridEvents_DrawCellEventHandler m_DrawCellDelegate;
+        
+        public _CrystalGridEvents_CellNotifyEventHandler m_CellNotifyDelegate;
+        
+        public _CrystalGridEvents_PaintingNotifyEventHandler m_PaintingNotifyDelegate;
+        
+        public _CrystalGridEvents_SelectNotifyEventHandler m_SelectNotifyDelegate;
+        
+        public _CrystalGridEvents_FocusNotifyEventHandler m_FocusNotifyDelegate;
+        
+        public _CrystalGridEvents_ScrollNotifyEventHandler m_ScrollNotifyDelegate;
+        
+        public _CrystalGridEvents_CellDimensionChangedEventHandler m_CellDimensionChangedDelegate;
+        
+        public _CrystalGridEvents_MouseDownEventHandler m_MouseDownDelegate;
+        
+        public _CrystalGridEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+        
+        public _CrystalGridEvents_MouseUpEventHandler m_MouseUpDelegate;
+        
+        public _CrystalGridEvents_KeyPressEventHandler m_KeyPressDelegate;
+        
+        public _CrystalGridEvents_KeyUpEventHandler m_KeyUpDelegate;
+        
+        public _CrystalGridEvents_KeyDownEventHandler m_KeyDownDelegate;
+        
+        public int m_dwCookie;
+        
+        internal _CrystalGridEvents_SinkHelper() {
+            m_dwCookie = 0;
+            m_RequestDeferredValueDelegate = null;
+            m_DrawCellDelegate = null;
+            m_CellNotifyDelegate = null;
+            m_PaintingNotifyDelegate = null;
+            m_SelectNotifyDelegate = null;
+            m_FocusNotifyDelegate = null;
+            m_ScrollNotifyDelegate = null;
+            m_CellDimensionChangedDelegate = null;
+            m_MouseDownDelegate = null;
+            m_MouseMoveDelegate = null;
+            m_MouseUpDelegate = null;
+            m_KeyPressDelegate = null;
+            m_KeyUpDelegate = null;
+            m_KeyDownDelegate = null;
+        }
+        
+        public void RequestDeferredValue(int row, int col, ref object value) {
+            if ((m_RequestDeferredValueDelegate != null)) {
+                m_RequestDeferredValueDelegate(row, col, ref value);
+            }
+        }
+        
+        public void DrawCell(int hDC, int row, int col, CGDrawValueOptions options) {
+            if ((m_DrawCellDelegate != null)) {
+                m_DrawCellDelegate(hDC, row, col, options);
+            }
+        }
+        
+        public void CellNotify(int row, int col, CGCellNotification notification) {
+            if ((m_CellNotifyDelegate != null)) {
+                m_CellNotifyDelegate(row, col, notification);
+            }
+        }
+        
+        public void PaintingNotify() {
+            if ((m_PaintingNotifyDelegate != null)) {
+                m_PaintingNotifyDelegate();
+            }
+        }
+        
+        public void SelectNotify() {
+            if ((m_SelectNotifyDelegate != null)) {
+                m_SelectNotifyDelegate();
+            }
+        }
+        
+        public void FocusNotify(int row, int col) {
+            if ((m_FocusNotifyDelegate != null)) {
+                m_FocusNotifyDelegate(row, col);
+            }
+        }
+        
+        public void ScrollNotify() {
+            if ((m_ScrollNotifyDelegate != null)) {
+                m_ScrollNotifyDelegate();
+            }
+        }
+        
+        public void CellDimensionChanged(int row, int col) {
+            if ((m_CellDimensionChangedDelegate != null)) {
+                m_CellDimensionChangedDelegate(row, col);
+            }
+        }
+        
+        public void MouseDown(short Button, short Shift, int X, int Y) {
+            if ((m_MouseDownDelegate != null)) {
+                m_MouseDownDelegate(Button, Shift, X, Y);
+            }
+        }
+        
+        public void MouseMove(short Button, short Shift, int X, int Y) {
+            if ((m_MouseMoveDelegate != null)) {
+                m_MouseMoveDelegate(Button, Shift, X, Y);
+            }
+        }
+        
+        public void MouseUp(short Button, short Shift, int X, int Y) {
+            if ((m_MouseUpDelegate != null)) {
+                m_MouseUpDelegate(Button, Shift, X, Y);
+            }
+        }
+        
+        public void KeyPress(ref short KeyAscii) {
+            if ((m_KeyPressDelegate != null)) {
+                m_KeyPressDelegate(ref KeyAscii);
+            }
+        }
+        
+        public void KeyUp(ref short KeyCode, short Shift) {
+            if ((m_KeyUpDelegate != null)) {
+                m_KeyUpDelegate(ref KeyCode, Shift);
+            }
+        }
+        
+        public void KeyDown(ref short KeyCode, short Shift) {
+            if ((m_KeyDownDelegate != null)) {
+                m_KeyDownDelegate(ref KeyCode, Shift);
+            }
+        }
+    }
 }

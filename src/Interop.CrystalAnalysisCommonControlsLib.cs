@@ -260,7 +260,7 @@ namespace CrystalAnalysisCommonControlsLib
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -321,7 +321,7 @@ namespace CrystalAnalysisCommonControlsLib
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -443,7 +443,7 @@ namespace CrystalAnalysisCommonControlsLib
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -590,6 +590,487 @@ namespace CrystalAnalysisCommonControlsLib
 			m_KeyDownDelegate = null;
 			m_KeyPressDelegate = null;
 			m_KeyUpDelegate = null;
+		}
+	}
+
+	internal sealed partial class _ISAValueGridControlEvents_EventProvider : _ISAValueGridControlEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
+			// No identifier is known for the value grid's event interface, so the connection
+			// point is looked up by the one that the interface's type carries.
+			Guid guid = typeof(_ISAValueGridControlEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public void add_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public void add_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
+				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
+				_ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate = Handler;
+				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+			}
+		}
+
+		public void remove_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler Handler)
+		{
+			lock (this)
+			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (_ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate.Equals(Handler))
+					{
+						m_aEventSinkHelpers.RemoveAt(i);
+						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						if (count <= 1)
+						{
+							Marshal.ReleaseComObject(m_ConnectionPoint);
+							m_ConnectionPoint = null;
+							m_aEventSinkHelpers = null;
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		public _ISAValueGridControlEvents_EventProvider(object RCWToWrap)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWToWrap;
+		}
+
+		public void Dispose()
+		{
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			GC.SuppressFinalize(this);
 		}
 	}
 }
