@@ -45,8 +45,8 @@ namespace CrystalAnalysisCommonControlsLib
 	public delegate void _ISAValueGridControlEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
 
 	/// <summary>
-	/// The sink interfaces carry the identifiers that their providers' Init builds from bytes, so
-	/// that typeof(X).GUID is the connection point that Init looks up.
+	/// The sink interfaces carry the identifiers of the native event interfaces. Each provider's
+	/// Init looks up the connection point by its sink interface's identifier.
 	/// </summary>
 	[Guid("F82E5841-87F1-11D3-9DB1-00902741EE80")]
 	public interface _ILinkEditorEvents
@@ -70,7 +70,7 @@ namespace CrystalAnalysisCommonControlsLib
 	}
 
 	/// <summary>
-	/// No identifier is known for this interface, so its provider looks up typeof(X).GUID.
+	/// No identifier is known for this interface, so it declares none.
 	/// </summary>
 	public interface _ISAValueGridControlEvents
 	{

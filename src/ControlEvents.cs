@@ -72,29 +72,10 @@ namespace CrystalAnalysisCommonControlsLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			Guid guid = new Guid(new byte[16] {
-				65,
-				88,
-				46,
-				248,
-				241,
-				135,
-				211,
-				17,
-				157,
-				177,
-				0,
-				144,
-				39,
-				65,
-				238,
-				128
-			});
+			Guid guid = typeof(_ILinkEditorEvents).GUID;
 			// The connection point is looked up by the event interface's identifier on the wrapped
 			// object. The sink list is created in the same step, so both are either set or null.
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -290,27 +271,8 @@ namespace CrystalAnalysisCommonControlsLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			Guid guid = new Guid(new byte[16] {
-				191,
-				237,
-				197,
-				61,
-				89,
-				169,
-				201,
-				76,
-				144,
-				66,
-				114,
-				68,
-				157,
-				207,
-				194,
-				220
-			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			Guid guid = typeof(_IItemEditEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -363,27 +325,8 @@ namespace CrystalAnalysisCommonControlsLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			Guid guid = new Guid(new byte[16] {
-				67,
-				27,
-				101,
-				220,
-				154,
-				14,
-				212,
-				17,
-				140,
-				240,
-				0,
-				160,
-				201,
-				231,
-				25,
-				25
-			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			Guid guid = typeof(_IRecentFilesEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -603,12 +546,10 @@ namespace CrystalAnalysisCommonControlsLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
-			// No identifier is known for the value grid's event interface, so the connection
-			// point is looked up by the one that the interface's type carries.
+			// The value grid's event interface declares no identifier, so this is the one that the
+			// runtime gives its type.
 			Guid guid = typeof(_ISAValueGridControlEvents).GUID;
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

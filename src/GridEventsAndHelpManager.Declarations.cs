@@ -31,8 +31,8 @@ namespace CrystalAnalysisCommonControlsLib
     public delegate void _CrystalGridEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
     
     /// <summary>
-    /// The grid's event interface. Its identifier is the one that the grid's provider builds from
-    /// bytes in Init, so that the control finds the connection point by it.
+    /// The grid's event interface. The grid's provider looks up the connection point by its
+    /// identifier in Init.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("857F86E2-6D4C-11D2-A0E2-00A0C9E71419")]
     public interface _CrystalGridEvents {

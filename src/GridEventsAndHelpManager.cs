@@ -154,30 +154,12 @@ namespace CrystalAnalysisCommonControlsLib
         /// again after the last handler has been removed.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            // The identifier of the outgoing event interface, built from its raw bytes. It must
-            // match what the native grid exposes, or FindConnectionPoint will fail.
-            System.Guid g = new System.Guid(new byte[] {
-                        226,
-                        134,
-                        127,
-                        133,
-                        76,
-                        109,
-                        210,
-                        17,
-                        160,
-                        226,
-                        0,
-                        160,
-                        201,
-                        231,
-                        20,
-                        25});
+            // The identifier of the outgoing event interface. It must match what the native grid
+            // exposes, or FindConnectionPoint will fail.
+            System.Guid g = typeof(_CrystalGridEvents).GUID;
             // If the container has no such connection point this throws, and both fields stay as
             // they were. The next add will then try Init again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             // A fresh list is made here, so a list nulled by the last removal is replaced rather
             // than reused.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
