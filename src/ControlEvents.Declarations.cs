@@ -177,9 +177,9 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					if (m_ConnectionPoint != null)
 					{
-						foreach (_ILinkEditorEvents_SinkHelper sink in m_aEventSinkHelpers)
+						foreach (_ILinkEditorEvents_SinkHelper eSink in m_aEventSinkHelpers)
 						{
-							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+							m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						}
 						Marshal.ReleaseComObject(m_ConnectionPoint);
 					}
@@ -201,9 +201,9 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					if (m_ConnectionPoint != null)
 					{
-						foreach (_IItemEditEvents_SinkHelper sink in m_aEventSinkHelpers)
+						foreach (_IItemEditEvents_SinkHelper eSink in m_aEventSinkHelpers)
 						{
-							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+							m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						}
 						Marshal.ReleaseComObject(m_ConnectionPoint);
 					}
@@ -231,9 +231,9 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					if (m_ConnectionPoint != null)
 					{
-						foreach (_IRecentFilesEvents_SinkHelper sink in m_aEventSinkHelpers)
+						foreach (_IRecentFilesEvents_SinkHelper eSink in m_aEventSinkHelpers)
 						{
-							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+							m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						}
 						Marshal.ReleaseComObject(m_ConnectionPoint);
 					}
@@ -315,9 +315,9 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					if (m_ConnectionPoint != null)
 					{
-						foreach (_ISAValueGridControlEvents_SinkHelper sink in m_aEventSinkHelpers)
+						foreach (_ISAValueGridControlEvents_SinkHelper eSink in m_aEventSinkHelpers)
 						{
-							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+							m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						}
 						Marshal.ReleaseComObject(m_ConnectionPoint);
 					}

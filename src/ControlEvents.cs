@@ -91,16 +91,16 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				_ILinkEditorEvents_SinkHelper eSink = new _ILinkEditorEvents_SinkHelper();
 				int dwCookie = 0;
 				// Every handler gets its own sink and its own Advise call. The returned cookie is
 				// the only way to Unadvise that sink later.
-				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
-				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
 				// The delegate is set only after Advise succeeds. If Advise throws, the sink is
 				// never added to the list.
-				_ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+				eSink.m_OnContextMenuDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -117,14 +117,14 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnContextMenuDelegate.Equals(Handler))
+					_ILinkEditorEvents_SinkHelper eSink = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnContextMenuDelegate != null && eSink.m_OnContextMenuDelegate.Equals(Handler))
 					{
 						// The count was taken before RemoveAt, so a value of 1 or less means the
 						// sink just removed was the last one. The connection point is then
 						// released and the list nulled, so the next add calls Init again.
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -148,12 +148,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				_ILinkEditorEvents_SinkHelper eSink = new _ILinkEditorEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
-				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnSelectionChangeDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -168,11 +168,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnSelectionChangeDelegate.Equals(Handler))
+					_ILinkEditorEvents_SinkHelper eSink = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnSelectionChangeDelegate != null && eSink.m_OnSelectionChangeDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -193,12 +193,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = new _ILinkEditorEvents_SinkHelper();
+				_ILinkEditorEvents_SinkHelper eSink = new _ILinkEditorEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ILinkEditorEvents_SinkHelper, out dwCookie);
-				_ILinkEditorEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ILinkEditorEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnDoubleClickDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -213,11 +213,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ILinkEditorEvents_SinkHelper _ILinkEditorEvents_SinkHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate != null && _ILinkEditorEvents_SinkHelper.m_OnDoubleClickDelegate.Equals(Handler))
+					_ILinkEditorEvents_SinkHelper eSink = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnDoubleClickDelegate != null && eSink.m_OnDoubleClickDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ILinkEditorEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -338,12 +338,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_IRecentFilesEvents_SinkHelper _IRecentFilesEvents_SinkHelper = new _IRecentFilesEvents_SinkHelper();
+				_IRecentFilesEvents_SinkHelper eSink = new _IRecentFilesEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_IRecentFilesEvents_SinkHelper, out dwCookie);
-				_IRecentFilesEvents_SinkHelper.m_dwCookie = dwCookie;
-				_IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate = Handler;
-				m_aEventSinkHelpers.Add(_IRecentFilesEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnListChangedDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -362,11 +362,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_IRecentFilesEvents_SinkHelper _IRecentFilesEvents_SinkHelper = (_IRecentFilesEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate != null && _IRecentFilesEvents_SinkHelper.m_OnListChangedDelegate.Equals(Handler))
+					_IRecentFilesEvents_SinkHelper eSink = (_IRecentFilesEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnListChangedDelegate != null && eSink.m_OnListChangedDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_IRecentFilesEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -561,12 +561,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnContextMenuDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -581,11 +581,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnContextMenuDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnContextMenuDelegate != null && eSink.m_OnContextMenuDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -606,12 +606,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnSelectionChangedDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -626,11 +626,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnSelectionChangedDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnSelectionChangedDelegate != null && eSink.m_OnSelectionChangedDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -651,12 +651,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnDoubleClickedDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -671,11 +671,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnDoubleClickedDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnDoubleClickedDelegate != null && eSink.m_OnDoubleClickedDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -696,12 +696,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_OnToolbarButtonClickedDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -716,11 +716,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_OnToolbarButtonClickedDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_OnToolbarButtonClickedDelegate != null && eSink.m_OnToolbarButtonClickedDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -741,12 +741,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_MouseDownDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -761,11 +761,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseDownDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_MouseDownDelegate != null && eSink.m_MouseDownDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -786,12 +786,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_MouseMoveDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -806,11 +806,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseMoveDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_MouseMoveDelegate != null && eSink.m_MouseMoveDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -831,12 +831,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_MouseUpDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -851,11 +851,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_MouseUpDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_MouseUpDelegate != null && eSink.m_MouseUpDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -876,12 +876,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_KeyDownDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -896,11 +896,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyDownDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_KeyDownDelegate != null && eSink.m_KeyDownDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -921,12 +921,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_KeyPressDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -941,11 +941,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyPressDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_KeyPressDelegate != null && eSink.m_KeyPressDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -966,12 +966,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eSink = new _ISAValueGridControlEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(_ISAValueGridControlEvents_SinkHelper, out dwCookie);
-				_ISAValueGridControlEvents_SinkHelper.m_dwCookie = dwCookie;
-				_ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate = Handler;
-				m_aEventSinkHelpers.Add(_ISAValueGridControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(eSink, out dwCookie);
+				eSink.m_dwCookie = dwCookie;
+				eSink.m_KeyUpDelegate = Handler;
+				m_aEventSinkHelpers.Add(eSink);
 			}
 		}
 
@@ -986,11 +986,11 @@ namespace CrystalAnalysisCommonControlsLib
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_ISAValueGridControlEvents_SinkHelper _ISAValueGridControlEvents_SinkHelper = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (_ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate != null && _ISAValueGridControlEvents_SinkHelper.m_KeyUpDelegate.Equals(Handler))
+					_ISAValueGridControlEvents_SinkHelper eSink = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (eSink.m_KeyUpDelegate != null && eSink.m_KeyUpDelegate.Equals(Handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(_ISAValueGridControlEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(eSink.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
