@@ -100,7 +100,7 @@ namespace CrystalAnalysisCommonControlsLib
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("E7DB6FCA-F5ED-42F0-8DBE-5B93C1EB1181")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class CAHelpManagerClass : ISAHelpManager, CAHelpManager {
         
         /// <summary>
