@@ -1,11 +1,5 @@
 namespace CrystalAnalysisCommonControlsLib
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using System.Reflection;
-    using System.Security.Permissions;
-    
-    
     /// <summary>
     /// These values cross into native code as plain integers, so each number must match the native
     /// definition exactly. Renumbering or reordering them would change what the grid receives.
