@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace CrystalAnalysisCommonControlsLib
 {
-	// The native controls supply these values, and no line names one.
+	// The native controls define these values; the managed side names none of them.
 	public enum LinkEditorContext
 	{
 	}

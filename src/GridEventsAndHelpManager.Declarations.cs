@@ -276,13 +276,13 @@ namespace CrystalAnalysisCommonControlsLib
     }
     
     /// <summary>
-    /// No line reads a member of it.
+    /// A help entry that the native help manager reads; the managed side reads none of its fields.
     /// </summary>
     public struct HelpEntry {
     }
     
     /// <summary>
-    /// No line reads a member of it.
+    /// The settings that the native help manager reads; the managed side calls none of its members.
     /// </summary>
     public interface SRegistryKey {
     }
